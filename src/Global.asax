@@ -1,0 +1,1 @@
+<%@ Application Inherits="EAD_2.MvcApplication" Language="C#" %>
