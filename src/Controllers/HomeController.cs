@@ -20,6 +20,7 @@ namespace EAD_2.Controllers
         public ActionResult Save()
         {
             Post p = new Post();
+            id = (int)Session["UserID"];
 
 
             // getting all file ( in this case one file at a time) uploaded  at a time in Request Object
@@ -35,10 +36,10 @@ namespace EAD_2.Controllers
 
                 // File can be saved to a physical file system location by calling SaveAs Method
                 file.SaveAs(Server.MapPath("~/FFiles/" + Path.GetFileName(file.FileName)));
+                p.File_Id = Path.GetFileName(file.FileName);
 
             }
 
-            p.File_Id = "7858778.jpg";
             p.Status = Request["message"];
             p.User_Id = id;
             mde.Posts.Add(p);
@@ -69,7 +70,7 @@ namespace EAD_2.Controllers
                 return RedirectToAction("");
 
             }
-            id = u.UserID;
+            Session["UserID"] = l.UserID;
             return RedirectToAction("");
 
         }
