@@ -35,8 +35,8 @@ namespace EAD_2.Controllers
                 }
 
                 // File can be saved to a physical file system location by calling SaveAs Method
-                file.SaveAs(Server.MapPath("~/FFiles/" + Path.GetFileName(file.FileName)));
                 p.File_Id = Path.GetFileName(file.FileName);
+                file.SaveAs(Server.MapPath("~/FFiles/" + p.File_Id));
 
             }
 
