@@ -46,6 +46,7 @@ namespace EAD_2.Controllers
         }
         public ActionResult ShowID(int Id)
         {
+            if (Session["admin"] == null) return RedirectToAction("Index");
             User user = ctx.Users.FirstOrDefault(x => x.UserID == Id);
             Session["user"] = user;
             ViewBag.List = ctx.Posts.Where(x => x.User_Id==(user.UserID)).ToList();
@@ -53,6 +54,7 @@ namespace EAD_2.Controllers
         }
         public ActionResult DeleteUser(int Id)
         {
+            if (Session["admin"] == null) return RedirectToAction("Index");
             User u = ctx.Users.FirstOrDefault(x => x.UserID == Id);
             Session["user"] = u;
             ctx.Users.Remove(u);
@@ -65,6 +67,7 @@ namespace EAD_2.Controllers
         }
         public ActionResult Delete(int id)
         {
+            if (Session["admin"] == null) return RedirectToAction("Index");
             Post p = ctx.Posts.First(x => x.Id == id);
             ctx.Posts.Remove(p);
             ctx.SaveChanges();
@@ -80,6 +83,7 @@ namespace EAD_2.Controllers
         }
         public ActionResult Admin1()
         {
+            if (Session["admin"] == null) return RedirectToAction("Index");
 
             var list = ctx.Users.Select(x => x).ToList();
             ViewBag.list = list;
