@@ -71,7 +71,7 @@ namespace EAD_2.Controllers
 
             }
             Session["UserID"] = l.UserID;
-            return RedirectToAction("");
+            return RedirectToAction("User1");
 
         }
         public ActionResult Inserted(User u)
