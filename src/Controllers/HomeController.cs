@@ -45,7 +45,7 @@ namespace EAD_2.Controllers
             mde.Posts.Add(p);
             mde.SaveChanges();
             ViewBag.Name = mde.Users.First(x => x.UserID == id).FirstName;
-            return View(mde.Posts.Where(x => x.User_Id == id).Select(x => x).ToList());
+            return View(mde.Posts.Where(x => x.User_Id == id).ToList());
         }
         public ActionResult User1()
         {
