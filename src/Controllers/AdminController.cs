@@ -85,8 +85,7 @@ namespace EAD_2.Controllers
         {
             if (Session["admin"] == null) return RedirectToAction("Index");
 
-            var list = ctx.Users.Select(x => x).ToList();
-            ViewBag.list = list;
+            ViewBag.list = ctx.Users.ToList();
             return View();
         }
     }
